@@ -50,14 +50,17 @@ namespace Interaktivni_hra_uzivatele
         }
         /// <summary>
         /// The target is stored in fields because _moveTo takes no arguments. With jeIndexovaPozice
-        /// the target is in cells, otherwise in pixels.
+        /// the target is in cells, otherwise in pixels. Returns the started thread, so the caller
+        /// can wait until the stone stands.
         /// </summary>
-        public void MoveTo(int x, int y, bool jeIndexovaPozice)
+        public Thread MoveTo(int x, int y, bool jeIndexovaPozice)
         {
             _x = x;
             _y = y;
             _jeindexovapozice = jeIndexovaPozice;
             Thread pohyb = new Thread(_moveTo);
+            pohyb.Start();
+            return pohyb;
         }
 
         private void _moveTo()
@@ -117,7 +120,8 @@ namespace Interaktivni_hra_uzivatele
         }
         public void Zmiz()
         {
-
+            Parent.Controls.Remove(this);
+            Dispose();
         }
 
         private void KamenUserControl_Click(object sender, EventArgs e)
@@ -132,7 +136,8 @@ namespace Interaktivni_hra_uzivatele
 
         private void KamenPanel_MouseClick(object sender, MouseEventArgs e)
         {
-            Check();
+            // KamenPanel covers the whole stone, so its click is the stone's click.
+            OnMouseClick(e);
         }
 
         private void KamenPanel_Paint(object sender, PaintEventArgs e)

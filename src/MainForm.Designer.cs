@@ -121,12 +121,14 @@ namespace Interaktivni_hra_uzivatele
             this.konecToolStripMenuItem.Name = "konecToolStripMenuItem";
             this.konecToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.konecToolStripMenuItem.Text = "&Konec";
+            this.konecToolStripMenuItem.Click += new System.EventHandler(this.konecToolStripMenuItem_Click);
             // 
             // nápovědaToolStripMenuItem
             // 
             this.nápovědaToolStripMenuItem.Name = "nápovědaToolStripMenuItem";
             this.nápovědaToolStripMenuItem.Size = new System.Drawing.Size(73, 20);
             this.nápovědaToolStripMenuItem.Text = "Ná&pověda";
+            this.nápovědaToolStripMenuItem.Click += new System.EventHandler(this.nápovědaToolStripMenuItem_Click);
             // 
             // skoreLabel
             // 
@@ -153,6 +155,11 @@ namespace Interaktivni_hra_uzivatele
             this.casLabel.Size = new System.Drawing.Size(76, 13);
             this.casLabel.TabIndex = 4;
             this.casLabel.Text = "Zbývající čas:";
+            // 
+            // hraTimer
+            // 
+            this.hraTimer.Interval = 1000;
+            this.hraTimer.Tick += new System.EventHandler(this.hraTimer_Tick);
             // 
             // casStatusLabel
             // 
