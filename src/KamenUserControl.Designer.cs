@@ -39,6 +39,7 @@ namespace Interaktivni_hra_uzivatele
             this.KamenPanel.TabIndex = 0;
             this.KamenPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.KamenPanel_Paint);
             this.KamenPanel.MouseClick += new System.Windows.Forms.MouseEventHandler(this.KamenPanel_MouseClick);
+            this.KamenPanel.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.KamenPanel_MouseClick);
             // 
             // KamenUserControl
             // 

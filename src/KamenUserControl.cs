@@ -136,7 +136,8 @@ namespace Interaktivni_hra_uzivatele
 
         private void KamenPanel_MouseClick(object sender, MouseEventArgs e)
         {
-            // KamenPanel covers the whole stone, so its click is the stone's click.
+            // KamenPanel covers the whole stone, so its click is the stone's click. A quick second
+            // click, on this stone or another, comes as a double click and counts as a click too.
             OnMouseClick(e);
         }
 
