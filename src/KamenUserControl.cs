@@ -146,10 +146,13 @@ namespace Interaktivni_hra_uzivatele
             Graphics g = e.Graphics;
             // The circle is inset 1 px inside the 30 px cell; the red square drawn next marks a
             // checked stone.
-            g.FillEllipse(new SolidBrush(_barva.ToColor()), 1, 1, 28, 28);
-            g.DrawEllipse(new Pen(Color.Black, 2), 1, 1, 28, 28);
+            using (SolidBrush stetec = new SolidBrush(_barva.ToColor()))
+                g.FillEllipse(stetec, 1, 1, 28, 28);
+            using (Pen pero = new Pen(Color.Black, 2))
+                g.DrawEllipse(pero, 1, 1, 28, 28);
             if (_checked)
-                g.DrawRectangle(new Pen(Color.Red, 2), 0, 0, 30, 30);
+                using (Pen pero = new Pen(Color.Red, 2))
+                    g.DrawRectangle(pero, 0, 0, 30, 30);
         }
     }
 }

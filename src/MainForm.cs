@@ -47,6 +47,7 @@ namespace Interaktivni_hra_uzivatele
             TimeSelectForm TimeSelectForm = new TimeSelectForm();
 
             DialogResult result = TimeSelectForm.ShowDialog();
+            TimeSelectForm.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -108,7 +109,7 @@ namespace Interaktivni_hra_uzivatele
                                 // Line nine onward fills refill queues, one line per column: line
                                 // nine feeds column 0. More than sixteen lines would index past
                                 // column 7.
-                                for(int j = 0; j < line.Length - 1; j++)
+                                for(int j = 0; j < line.Length; j++)
                                 {
                                     Barvy barva = (Barvy) Convert.ToInt32(Convert.ToString(line[j]));
                                     _noveSloupceBarvy[i - 8].Enqueue(barva);
@@ -367,7 +368,7 @@ namespace Interaktivni_hra_uzivatele
                 "Hra s časovým limitem skončí, když vyprší zadaný čas.\n\n" +
                 "Soubor pro Načíst hru...: prvních osm řádků je hrací plocha po řádcích shora, v každém osm číslic 1–6 " +
                 "(1 červená, 2 zelená, 3 modrá, 4 bílá, 5 žlutá, 6 fialová). Devátý řádek je fronta doplňovaných " +
-                "kamenů prvního sloupce, desátý druhého a tak dál; poslední znak těchto řádků se nečte.",
+                "kamenů prvního sloupce, desátý druhého a tak dál.",
                 "Nápověda");
         }
     }

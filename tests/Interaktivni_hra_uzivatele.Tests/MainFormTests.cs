@@ -15,19 +15,19 @@ namespace Interaktivni_hra_uzivatele.Tests
     public class MainFormTests : IDisposable
     {
         // Board A: no line yet. Swapping (2, 6) with (2, 7) makes a row of 5s at the bottom, swapping
-        // (6, 7) with (7, 7) a column of 6s on the right. Each refill line ends with a character that
-        // LoadAndStart does not read.
+        // (6, 7) with (7, 7) a column of 6s on the right. Every digit of a refill line is queued, the
+        // one digit of column 4 too.
         private static readonly string[] DeskaA =
         {
             "12341234", "34123412", "12341234", "34123412", "12341234", "34123416", "12541236", "55123462",
-            "6510", "5620", "6630", "120", "120", "120", "120", "345120"
+            "651", "562", "663", "12", "1", "12", "12", "34512"
         };
 
         // Board B: swapping (2, 7) with (3, 7) makes a row of 5s; the fall after it a row of 6s.
         private static readonly string[] DeskaB =
         {
             "12341234", "34123412", "12341234", "34123412", "12341234", "34123412", "16641234", "55653412",
-            "1230", "23410", "34210", "4120", "120", "120", "120", "120"
+            "123", "2341", "3421", "412", "12", "12", "12", "12"
         };
 
         private readonly MainForm _form = new MainForm();
