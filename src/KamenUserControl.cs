@@ -21,7 +21,7 @@ namespace Interaktivni_hra_uzivatele
         {
             InitializeComponent();
 
-            Location = new System.Drawing.Point(index_X * 30, index_Y * 30);
+            Location = new Point(index_X * 30, index_Y * 30);
 
             _barva = barva;
             Refresh();
