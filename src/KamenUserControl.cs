@@ -12,7 +12,7 @@ namespace Interaktivni_hra_uzivatele
         private bool _checked = false;
         private int _x;
         private int _y;
-        private bool _jeindexovapozice;
+        private bool _jeIndexovaPozice;
 
         /// <summary>
         /// Each cell is 30 px square, so indices (2, 3) place the stone at pixel (60, 90).
@@ -57,7 +57,7 @@ namespace Interaktivni_hra_uzivatele
         {
             _x = x;
             _y = y;
-            _jeindexovapozice = jeIndexovaPozice;
+            _jeIndexovaPozice = jeIndexovaPozice;
             Thread pohyb = new Thread(_moveTo);
             pohyb.Start();
             return pohyb;
@@ -67,9 +67,8 @@ namespace Interaktivni_hra_uzivatele
         {
             int x = _x;
             int y = _y;
-            bool jeindexovapozice = _jeindexovapozice;
 
-            if (jeindexovapozice)
+            if (_jeIndexovaPozice)
             {
                 x *= 30;
                 y *= 30;
