@@ -46,7 +46,7 @@ namespace Interaktivni_hra_uzivatele
             this.casStatusLabel = new System.Windows.Forms.Label();
             this.doplnovaciKamenyPanel = new System.Windows.Forms.Panel();
             this.doplnovaciKamenyLabel = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.hraciPlochaLabel = new System.Windows.Forms.Label();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -186,21 +186,21 @@ namespace Interaktivni_hra_uzivatele
             this.doplnovaciKamenyLabel.TabIndex = 7;
             this.doplnovaciKamenyLabel.Text = "Dále budou doplněny tyto kameny:";
             // 
-            // label1
+            // hraciPlochaLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(13, 77);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(72, 13);
-            this.label1.TabIndex = 8;
-            this.label1.Text = "Hrací plocha:";
+            this.hraciPlochaLabel.AutoSize = true;
+            this.hraciPlochaLabel.Location = new System.Drawing.Point(13, 77);
+            this.hraciPlochaLabel.Name = "hraciPlochaLabel";
+            this.hraciPlochaLabel.Size = new System.Drawing.Size(72, 13);
+            this.hraciPlochaLabel.TabIndex = 8;
+            this.hraciPlochaLabel.Text = "Hrací plocha:";
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(265, 355);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.hraciPlochaLabel);
             this.Controls.Add(this.doplnovaciKamenyLabel);
             this.Controls.Add(this.doplnovaciKamenyPanel);
             this.Controls.Add(this.casStatusLabel);
@@ -238,6 +238,6 @@ namespace Interaktivni_hra_uzivatele
         private System.Windows.Forms.Label casStatusLabel;
         private System.Windows.Forms.Panel doplnovaciKamenyPanel;
         private System.Windows.Forms.Label doplnovaciKamenyLabel;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label hraciPlochaLabel;
     }
 }
