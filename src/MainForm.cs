@@ -43,10 +43,10 @@ namespace Interaktivni_hra_uzivatele
 
 		private void sČasovýmLimitemToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-            TimeSelectForm TimeSelectForm = new TimeSelectForm();
+            TimeSelectForm timeSelectForm = new TimeSelectForm();
 
-            DialogResult result = TimeSelectForm.ShowDialog();
-            TimeSelectForm.Dispose();
+            DialogResult result = timeSelectForm.ShowDialog();
+            timeSelectForm.Dispose();
 
             if (result == DialogResult.OK)
             {
